@@ -1,5 +1,6 @@
 namespace OrionIoTService
 {
+    using System.Globalization;
 
     public class Reading
     {
@@ -24,15 +25,15 @@ namespace OrionIoTService
         public bool? isGreaterThan { get; set; }
 
         /// <summary>
-        /// The int is widened to float before comparing, so values above 2^24 can lose precision.
+        /// The int is widened to double, so no precision is lost.
         /// </summary>
         public bool isAlert(int value){
             if(this.threshold == null) return false;
             if(this.isGreaterThan == null) return false;
             if((bool)this.isGreaterThan)
-                return value > (float)this.threshold;
+                return value > (double)this.threshold;
             else
-                return value < (float)this.threshold;
+                return value < (double)this.threshold;
         }
 
         public bool isAlert(float value){
@@ -45,16 +46,15 @@ namespace OrionIoTService
         }
 
         /// <summary>
-        /// float.Parse uses the current culture and throws on null or non-numeric text rather than
-        /// returning false.
+        /// float.Parse throws on null or non-numeric text rather than returning false.
         /// </summary>
         public bool isAlert(string value){
             if(this.threshold == null) return false;
             if(this.isGreaterThan == null) return false;
             if((bool)this.isGreaterThan)
-                return float.Parse(value) > this.threshold;
+                return float.Parse(value, CultureInfo.InvariantCulture) > this.threshold;
             else
-                return float.Parse(value) < this.threshold;
+                return float.Parse(value, CultureInfo.InvariantCulture) < this.threshold;
         }
     }
 }

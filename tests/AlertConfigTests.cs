@@ -1,6 +1,7 @@
 namespace OrionIoTService.Tests
 {
     using System;
+    using System.Globalization;
     using Xunit;
 
     public class AlertConfigTests
@@ -21,6 +22,22 @@ namespace OrionIoTService.Tests
             Assert.False(below.isAlert(20f));
             Assert.True(above.isAlert("40.5"));
             Assert.False(below.isAlert("20"));
+        }
+
+        [Fact]
+        public void IntAboveTwoToTheTwentyFourKeepsItsPrecision(){
+            Assert.True(new AlertConfig { enabled = true, threshold = 16777216, isGreaterThan = true }.isAlert(16777217));
+        }
+
+        [Fact]
+        public void TextIsReadInvariantWhateverTheCulture(){
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try{
+                Assert.False(new AlertConfig { enabled = true, threshold = 100, isGreaterThan = true }.isAlert("12.5"));
+            }finally{
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
