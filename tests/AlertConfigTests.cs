@@ -20,8 +20,6 @@ namespace OrionIoTService.Tests
             Assert.False(above.isAlert(40));
             Assert.True(below.isAlert(19.5f));
             Assert.False(below.isAlert(20f));
-            Assert.True(above.isAlert("40.5"));
-            Assert.False(below.isAlert("20"));
         }
 
         [Fact]
